@@ -1,0 +1,64 @@
+[System.Serializable]
+public class MaterialCycler : UnityEngine.MonoBehaviour
+{
+	[UnityEngine.SerializeField]
+	public UnityEngine.Material[] materials;
+	
+	[UnityEngine.SerializeField]
+	public bool shaderOnly = false;
+	
+	[UnityEngine.SerializeField]
+	public int index = 0;
+	
+	private bool inprogress = false;
+	
+	public void Update()
+	{
+		UnityEngine.Material cm;
+		if ((this.inprogress))
+		{
+			if ((this.index >= this.materials.Length))
+			{
+				this.inprogress = false;
+				UnityEngine.Debug.Log("Shots done!");
+			}
+			else
+			{
+				cm = this.materials[this.index];
+				UnityEngine.Component[] renderers = this.GetComponentsInChildren(typeof(UnityEngine.Renderer));
+				if ((cm))
+				{
+					foreach (UnityEngine.Renderer child in renderers)
+					{
+						if (this.shaderOnly)
+						{
+							UnityEngine.Shader s = cm.shader;
+							UnityEngine.Material mat = child.material;
+							mat.shader = s;
+						}
+						else
+						{
+							child.material = cm;
+						}
+					}
+					string postfix = ("mat " + cm.shader.name) + ".png";
+					UnityEngine.Application.CaptureScreenshot(((UnityEngine.Application.dataPath + "/../") + postfix));
+					UnityEngine.Debug.Log(("saved " + postfix));
+				}
+				this.index++;
+			}
+		}
+		else if (UnityEngine.Input.GetButtonDown("Jump"))
+		{
+			string path = (UnityEngine.Application.dataPath + "/../");
+			UnityEngine.Debug.Log(("Saving shots to " + path));
+			this.inprogress = true;
+			this.index = 0;
+		}
+	}
+	
+	public void Main()
+	{
+		UnityEngine.Time.timeScale = 0;
+	}
+}
