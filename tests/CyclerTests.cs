@@ -39,13 +39,13 @@ public class CyclerTests
 	{
 		Material own = new Material();
 		Renderer renderer = new Renderer { material = own };
-		Material toon = new Material { shader = new Shader { name = "Toon" } };
+		Material toon = new Material { shader = new Shader { name = "Toon/Lit" } };
 		MaterialCycler cycler = new MaterialCycler { shaderOnly = shaderOnly, materials = new[] { null, toon }, components = new[] { renderer } };
 		cycler.Main();
 		Assert.Equal(0, Time.timeScale);
 		this.Frame(cycler.Update, "Jump");
 		Assert.Empty(this.Frame(cycler.Update, ""));
-		Assert.Equal(new[] { "mat Toon.png" }, this.Frame(cycler.Update, ""));
+		Assert.Equal(new[] { "mat Toon_Lit.png" }, this.Frame(cycler.Update, ""));
 		Assert.Same(shaderOnly ? own : toon, renderer.material);
 		Assert.Same(toon.shader, renderer.material.shader);
 	}

@@ -41,7 +41,7 @@ public class MaterialCycler : UnityEngine.MonoBehaviour
 							child.material = cm;
 						}
 					}
-					string postfix = ("mat " + cm.shader.name) + ".png";
+					string postfix = ("mat " + cm.shader.name.Replace('/', '_')) + ".png";
 					UnityEngine.Application.CaptureScreenshot(((UnityEngine.Application.dataPath + "/../") + postfix));
 					UnityEngine.Debug.Log(("saved " + postfix));
 				}
