@@ -32,9 +32,7 @@ public class MaterialCycler : UnityEngine.MonoBehaviour
 					{
 						if (this.shaderOnly)
 						{
-							UnityEngine.Shader s = cm.shader;
-							UnityEngine.Material mat = child.material;
-							mat.shader = s;
+							child.material.shader = cm.shader;
 						}
 						else
 						{
