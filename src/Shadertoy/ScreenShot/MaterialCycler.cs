@@ -14,7 +14,7 @@ public class MaterialCycler : UnityEngine.MonoBehaviour
 	
 	public void Update()
 	{
-		UnityEngine.Material cm;
+		UnityEngine.Material material;
 		if ((this.inprogress))
 		{
 			if ((this.index >= this.materials.Length))
@@ -24,22 +24,22 @@ public class MaterialCycler : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				cm = this.materials[this.index];
+				material = this.materials[this.index];
 				UnityEngine.Component[] renderers = this.GetComponentsInChildren(typeof(UnityEngine.Renderer));
-				if ((cm))
+				if ((material))
 				{
 					foreach (UnityEngine.Renderer child in renderers)
 					{
 						if (this.shaderOnly)
 						{
-							child.material.shader = cm.shader;
+							child.material.shader = material.shader;
 						}
 						else
 						{
-							child.material = cm;
+							child.material = material;
 						}
 					}
-					string postfix = ("mat " + cm.shader.name.Replace('/', '_')) + ".png";
+					string postfix = ("mat " + material.shader.name.Replace('/', '_')) + ".png";
 					UnityEngine.Application.CaptureScreenshot(((UnityEngine.Application.dataPath + "/../") + postfix));
 					UnityEngine.Debug.Log(("saved " + postfix));
 				}
